@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Data;
+using DataAccess;
+
+namespace Business
+{
+    public class UsbDriveLogic
+    {
+        private static UsbStateChangedEventHandler _stateChanged;
+        public static event UsbStateChangedEventHandler StateChanged
+        {
+            // If another thread changed the list between the read and the swap, CompareExchange
+            // returns that newer list and the loop retries, so no subscription is lost.
+            add
+            {
+                UsbStateChangedEventHandler handler = _stateChanged;
+                UsbStateChangedEventHandler handler2;
+                do
+                {
+                    handler2 = handler;
+                    UsbStateChangedEventHandler value2 = (UsbStateChangedEventHandler)Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange<UsbStateChangedEventHandler>(ref _stateChanged, value2, handler2);
+                }
+                while (handler != handler2);
+            }
+            // Same retry loop, for removal.
+            remove
+            {
+                UsbStateChangedEventHandler handler = _stateChanged;
+                UsbStateChangedEventHandler handler2;
+                do
+                {
+                    handler2 = handler;
+                    UsbStateChangedEventHandler value2 = (UsbStateChangedEventHandler)Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange<UsbStateChangedEventHandler>(ref _stateChanged, value2, handler2);
+                }
+                while (handler != handler2);
+            }
+        }
+
+        private static Usb.UsbDriveManager _usbDriveManager;
+
+        /// <summary>
+        /// One manager serves the whole process; its changes are relayed to StateChanged.
+        /// </summary>
+        static UsbDriveLogic()
+        {
+            _usbDriveManager = new Usb.UsbDriveManager();
+            _usbDriveManager.StateChanged+=new UsbStateChangedEventHandler(_usbDriveManager_StateChanged);
+        }
+
+        private static void _usbDriveManager_StateChanged(UsbStateChangedEventArgs e)
+        {
+            // Nothing is raised when no one has subscribed.
+            if (_stateChanged != null)
+                _stateChanged(e);
+        }
+
+
+        public static UsbDriveCollection GetAvailableDisks()
+        {
+            return _usbDriveManager.GetAvailableDisks();
+        }
+
+        public static bool ContainsSyncPoint(string driveLetter, SyncPoint syncPoint)
+        {
+            // A not-ready drive, such as an empty reader, returns false.
+            if (!new DriveInfo(driveLetter).IsReady)
+                return false;
+            // E.g. "E:\", "Backup" and Id 7 give "E:\Backup\7.syncid".
+            string syncFilePath = Path.Combine(driveLetter, syncPoint.SourcePath);
+            syncFilePath = Path.Combine(syncFilePath, syncPoint.Id + ".syncid");
+
+            return FileSystemHelper.FileExists(syncFilePath);
+        }
+    }
+}
