@@ -58,6 +58,7 @@ namespace Business
 
             Backup backup = new Backup();
             backup.SyncPointId = syncPoint.Id;
+            backup.SourcePath = syncPoint.SourcePath;
             backup.TargetPath = syncTargetPath;
             backup.Description = description;
             backup.CreatedDate = DateTime.Now.ToString(Config.DateTimeFormat);

@@ -192,7 +192,7 @@ namespace Business
             {
                 try
                 {
-                    if (_threads[syncPointId].ThreadState == ThreadState.Suspended)
+                    if ((_threads[syncPointId].ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                         _threads[syncPointId].Resume();
                     _threads[syncPointId].Abort();
                     _threads[syncPointId].Join();
@@ -225,7 +225,7 @@ namespace Business
         }
         public static void Resume(Guid syncPointId)
         {
-            if (_threads.ContainsKey(syncPointId) && _threads[syncPointId] != null && _threads[syncPointId].IsAlive && _threads[syncPointId].ThreadState == ThreadState.Suspended)
+            if (_threads.ContainsKey(syncPointId) && _threads[syncPointId] != null && _threads[syncPointId].IsAlive && (_threads[syncPointId].ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
             {
                 _threads[syncPointId].Resume();
                 if (SynchronizationStatusEventArgsChangedEvent != null)

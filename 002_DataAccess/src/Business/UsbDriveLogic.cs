@@ -73,7 +73,7 @@ namespace Business
             string syncFilePath = Path.Combine(driveLetter, syncPoint.SourcePath);
             syncFilePath = Path.Combine(syncFilePath, syncPoint.Id + ".syncid");
 
-            return FileSystemHelper.FileExists(syncFilePath);
+            return FileSystemHelper.FileExists(syncFilePath, null);
         }
     }
 }

@@ -29,7 +29,9 @@ namespace Data
         Sleeping,
         Synchronizing,
         Paused,
-        Resumed
+        Resumed,
+        NotSet,
+        Killed
     }
 
     public enum EventType

@@ -10,7 +10,7 @@ namespace DataAccess
             // A target on a drive that is not ready counts as absent.
             if (!new DriveInfo(Path.GetPathRoot(backup.TargetPath)).IsReady)
                 return false;
-            return FileSystemHelper.FileExists(backup.TargetPath);
+            return FileSystemHelper.FileExists(backup.TargetPath, null);
         }
     }
 }

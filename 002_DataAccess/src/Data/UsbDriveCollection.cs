@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace Data
+{
+    public class UsbDriveCollection : List<UsbDrive>
+    {
+    }
+}
