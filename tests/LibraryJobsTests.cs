@@ -35,9 +35,9 @@ namespace Tests
     [Collection("Library")]
     public class LibraryJobsTests
     {
-        private const string DriveLetter = "/";
+        internal const string DriveLetter = "/";
 
-        private static string NewFolder()
+        internal static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "fds-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -49,7 +49,7 @@ namespace Tests
             return Path.Combine(folder, syncPoint.Id + Context.SYNCH_FILE_NAME_EXT);
         }
 
-        private static SyncPoint Register(string driveFolder, string computerFolder, int sleepTimeout = 3600)
+        internal static SyncPoint Register(string driveFolder, string computerFolder, int sleepTimeout = 3600)
         {
             List<Event> events;
             SyncPoint syncPoint = SyncPointLogic.Register("//" + driveFolder, computerFolder, "test", sleepTimeout,
@@ -86,7 +86,7 @@ namespace Tests
             }
         }
 
-        private static Backup CreateBackup(SyncPoint syncPoint, string zipFolder, bool overwrite)
+        internal static Backup CreateBackup(SyncPoint syncPoint, string zipFolder, bool overwrite)
         {
             List<Event> events;
             string zip = Path.Combine(zipFolder, Guid.NewGuid().ToString("N") + ".zip");

@@ -24,12 +24,15 @@ namespace Win
       txtDescription.Text = _syncPoint.Description;
       txtSyncSourcePath.Text = Path.Combine(_usbDrive.DriveLetter, _syncPoint.SourcePath);
       txtSyncTargetPath.Text = _syncPoint.TargetPath;
-      // LastBackupDT must have a value here, or .Value throws; the cast truncates, so 2.9 days
+      // A sync relationship never backed up has no LastBackupDT; the cast truncates, so 2.9 days
       // shows as 2.
-      lblTitle.Text = string.Format(lblTitle.Text, (int)DateTime.Now.Subtract(_syncPoint.LastBackupDT.Value).TotalDays);
+      if (_syncPoint.LastBackupDT.HasValue)
+        lblTitle.Text = string.Format(lblTitle.Text, (int)DateTime.Now.Subtract(_syncPoint.LastBackupDT.Value).TotalDays);
+      else
+        lblTitle.Text = "These files have never been backed up. Do you want to back up your files now?";
       txtRemindDays.Text = _syncPoint.SuggestToBackupEveryNDays.ToString();
-      rbOverwriteYes.Checked = (_syncPoint.OverwriteBackup == NullableBool.Y);
-      rbOverwriteNo.Checked = (_syncPoint.OverwriteBackup == NullableBool.N);
+      rbOverwriteYes.Checked = (_syncPoint.OverwriteBackup == NullableBool.True);
+      rbOverwriteNo.Checked = (_syncPoint.OverwriteBackup == NullableBool.False);
       // Keeps the reminder above other windows, since it can appear while the user works
       // elsewhere.
       TopMost = true;
@@ -71,7 +74,7 @@ namespace Win
         // Saving applies only when Yes is chosen.
         if (ceRememberMyChoice.Checked)
         {
-          NullableBool overwriteBackup = rbOverwriteYes.Checked ? NullableBool.Y : NullableBool.N;
+          NullableBool overwriteBackup = rbOverwriteYes.Checked ? NullableBool.True : NullableBool.False;
           SyncPointLogic.UpdateOverwriteBackupById(_syncPoint.Id, overwriteBackup);
         }
       }

@@ -105,12 +105,12 @@ namespace Win
             // startup does not wait on the network.
             CheckIsInBlackList();
 
-            if(Context.FirstRunAction == FirstRunActionEnum.ShowBuyNowPage)
+            if(Context.FirstRunAction == FirstRunActionEnum.BuyNow)
             {
                 BuyNowAction();
             }
 
-            if(Context.FirstRunAction == FirstRunActionEnum.ShowRegistrationForm)
+            if(Context.FirstRunAction == FirstRunActionEnum.EnterLicense)
             {
                 ShowRegistrationFormAction();
             }
@@ -230,7 +230,7 @@ namespace Win
             Context.UsbDisks = UsbDriveLogic.GetAvailableDisks();
             ilbUsbDisksFill();
 
-            if(e.State == UsbStateChange.Insert)
+            if(e.State == UsbStateChange.Added)
             {
                 List<SyncPoint> syncPoints = SyncPointLogic.ListByUsbDrive(e.Disk.DriveLetter);
 

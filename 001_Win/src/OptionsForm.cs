@@ -88,7 +88,7 @@ namespace Win
         /// <summary>
         /// Shared by load and reset so both fill the same seven controls the same way.
         /// </summary>
-        private void InitGuiValues(Win.Data.Options options)
+        private void InitGuiValues(Data.Options options)
         {
             this.ceIsAlwaysInTray.Checked = options.IsAlwaysInTray;
             this.ceShowRegisterForm.Checked = options.IsAutoRegister;

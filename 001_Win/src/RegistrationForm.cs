@@ -48,7 +48,7 @@ namespace Win
                 }
                 catch (Exception ex)
                 {
-                    CLogger.WriteLog(ELogLevel.CRITICAL, ex.ToString());
+                    CLogger.WriteLog(ELogLevel.FATAL, ex.ToString());
                 }
                 MessageBox.Show("Serial is valid. Application registered successfully.", Config.ApplicationName);                
                 Close();
