@@ -59,19 +59,19 @@ namespace Tests
         }
 
         /// <summary>
-        /// Starts the synchronization thread and waits for its first pass; the thread is left
-        /// running (sleeping) when leaveRunning is set.
+        /// Starts the synchronization thread and waits for the end of its first pass (the status
+        /// Sleeping comes last); the thread is left sleeping when leaveRunning is set.
         /// </summary>
         private static void Synchronize(SyncPoint syncPoint, bool leaveRunning = false)
         {
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
-                SynchronizationLogic.SynchronizationCompletedEventHandler handler = e =>
+                SynchronizationLogic.SynchronizationStatusEventArgsChangedEventHandler handler = e =>
                 {
-                    if (e.SyncPoint.Id == syncPoint.Id)
+                    if (e.SyncPoint.Id == syncPoint.Id && e.SynchronizationStatus == SynchronizationStatus.Sleeping)
                         done.Set();
                 };
-                SynchronizationLogic.SynchronizationCompletedEvent += handler;
+                SynchronizationLogic.SynchronizationStatusEventArgsChangedEvent += handler;
                 try
                 {
                     SynchronizationLogic.Start(syncPoint, DriveLetter, false);
@@ -79,7 +79,7 @@ namespace Tests
                 }
                 finally
                 {
-                    SynchronizationLogic.SynchronizationCompletedEvent -= handler;
+                    SynchronizationLogic.SynchronizationStatusEventArgsChangedEvent -= handler;
                     if (!leaveRunning)
                         SynchronizationLogic.Stop(syncPoint.Id);
                 }
