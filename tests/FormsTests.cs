@@ -23,6 +23,8 @@ namespace Tests
         [Fact]
         public void EveryFormIsCreatedAndLoaded()
         {
+            // As at the start of the program, the main window opens only while the trial runs.
+            Assert.False(Context.License.IsTrialExpired);
             SyncPoint syncPoint = LibraryJobsTests.Register(LibraryJobsTests.NewFolder(), LibraryJobsTests.NewFolder());
             Backup backup = LibraryJobsTests.CreateBackup(syncPoint, LibraryJobsTests.NewFolder(), false);
             UsbDrive drive = new UsbDrive(new System.IO.DriveInfo(LibraryJobsTests.DriveLetter));
