@@ -60,17 +60,25 @@ namespace Tests
 
         /// <summary>
         /// Starts the synchronization thread and waits for the end of its first pass (the status
-        /// Sleeping comes last); the thread is left sleeping when leaveRunning is set.
+        /// Sleeping comes last); the thread is left sleeping when leaveRunning is set. Returns the
+        /// errors that the pass reported.
         /// </summary>
-        private static void Synchronize(SyncPoint syncPoint, bool leaveRunning = false)
+        private static List<Event> Synchronize(SyncPoint syncPoint, bool leaveRunning = false)
         {
+            List<Event> events = null;
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
+                SynchronizationLogic.SynchronizationCompletedEventHandler completed = e =>
+                {
+                    if (e.SyncPoint.Id == syncPoint.Id)
+                        events = e.Events;
+                };
                 SynchronizationLogic.SynchronizationStatusEventArgsChangedEventHandler handler = e =>
                 {
                     if (e.SyncPoint.Id == syncPoint.Id && e.SynchronizationStatus == SynchronizationStatus.Sleeping)
                         done.Set();
                 };
+                SynchronizationLogic.SynchronizationCompletedEvent += completed;
                 SynchronizationLogic.SynchronizationStatusEventArgsChangedEvent += handler;
                 try
                 {
@@ -79,11 +87,13 @@ namespace Tests
                 }
                 finally
                 {
+                    SynchronizationLogic.SynchronizationCompletedEvent -= completed;
                     SynchronizationLogic.SynchronizationStatusEventArgsChangedEvent -= handler;
                     if (!leaveRunning)
                         SynchronizationLogic.Stop(syncPoint.Id);
                 }
             }
+            return events;
         }
 
         internal static Backup CreateBackup(SyncPoint syncPoint, string zipFolder, bool overwrite)
@@ -123,7 +133,7 @@ namespace Tests
             File.WriteAllText(Path.Combine(drive, "sub", "b.txt"), "two");
             SyncPoint syncPoint = Register(drive, computer);
 
-            Synchronize(syncPoint);
+            Assert.Empty(Synchronize(syncPoint));
             Assert.Equal("one", File.ReadAllText(Path.Combine(computer, "a.txt")));
             Assert.Equal("two", File.ReadAllText(Path.Combine(computer, "sub", "b.txt")));
             Assert.False(string.IsNullOrEmpty(SyncPointLogic.GetById(syncPoint.Id).LastCompletedDate));
@@ -131,7 +141,7 @@ namespace Tests
             File.WriteAllText(Path.Combine(drive, "a.txt"), "changed");
             Directory.Delete(Path.Combine(drive, "sub"), true);
             File.WriteAllText(Path.Combine(drive, "c.txt"), "three");
-            Synchronize(syncPoint);
+            Assert.Empty(Synchronize(syncPoint));
 
             Assert.Equal("changed", File.ReadAllText(Path.Combine(computer, "a.txt")));
             Assert.Equal("three", File.ReadAllText(Path.Combine(computer, "c.txt")));

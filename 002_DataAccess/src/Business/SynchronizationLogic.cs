@@ -262,6 +262,9 @@ namespace Business
         {
             if (Path.GetExtension(sourceFilePath) == ".syncid")
                 return false;
+            // A file not yet on the computer is copied; asking its size would record an error
+            if (!DataAccess.FileSystemHelper.FileExists(targetFilePath, events))
+                return true;
             // True if file size property mismatch
             long? sourceFileSize = DataAccess.FileSystemHelper.FileGetSize(sourceFilePath, events);
             long? targetFileSize = DataAccess.FileSystemHelper.FileGetSize(targetFilePath, events);
