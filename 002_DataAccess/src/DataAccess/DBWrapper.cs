@@ -139,6 +139,7 @@ namespace DataAccess
         {
             List<T> items = new List<T>();
             Type type = TypeCache.GetType(typeof(T).FullName);
+            PropertyInfo[] properties = WritableProperties<T>();
             using (OleDbConnection connection = new OleDbConnection(Config.ConnectionString))
             using (OleDbCommand command = new OleDbCommand(sql, connection))
             {
@@ -149,7 +150,7 @@ namespace DataAccess
                     while (reader.Read())
                     {
                         T item = (T)ObjectCache.Get(type);
-                        foreach (PropertyInfo property in WritableProperties<T>())
+                        foreach (PropertyInfo property in properties)
                         {
                             object value = reader[property.Name];
                             if (value != DBNull.Value)
