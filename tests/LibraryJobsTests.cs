@@ -214,9 +214,10 @@ namespace Tests
         public void ListSkipsBackupsWhoseZipIsGoneAndDeleteRemovesRecordAndZip()
         {
             SyncPoint syncPoint = Register(NewFolder(), NewFolder());
-            string zipFolder = NewFolder();
-            Backup gone = CreateBackup(syncPoint, zipFolder, false);
-            Backup kept = CreateBackup(syncPoint, zipFolder, false);
+            Backup gone = CreateBackup(syncPoint, NewFolder(), false);
+            // A relative path, as one on a network share, has no drive root.
+            string relativeFolder = "fds-" + Guid.NewGuid().ToString("N");
+            Backup kept = CreateBackup(syncPoint, relativeFolder, false);
             File.Delete(gone.TargetPath);
 
             List<Backup> backups = BackupLogic.ListBySyncPointId(syncPoint.Id);
@@ -227,6 +228,7 @@ namespace Tests
             Assert.Null(BackupLogic.GetById(kept.Id));
             Assert.False(File.Exists(kept.TargetPath));
             Assert.Throws<Exceptions.BusinessException>(() => BackupLogic.DeleteById(kept.Id));
+            Directory.Delete(relativeFolder);
         }
 
         [Fact]

@@ -32,8 +32,12 @@ namespace Business
                 var serverVersion = int.Parse(responce.Split('\n')[0].Trim('\r'));
                 if (serverVersion <= Data.Config.CheckForUpdatesAppVersion)
                     return;
-                _isManual = false;
                 var url = responce.Split('\n')[1].Trim('\r');
+                // Only an installer from the update server itself (same scheme, host and port) is
+                // downloaded and run.
+                if (new Uri(url).GetLeftPart(UriPartial.Authority) != new Uri(Data.Config.CheckForUpdatesUrl).GetLeftPart(UriPartial.Authority))
+                    return;
+                _isManual = false;
                 var buffer = HttpRequestHelper.Request(url);
                 var installerPath = Path.Combine(Data.Config.CommonDataFolder, Path.GetFileName(url));
                 File.WriteAllBytes(installerPath, buffer);

@@ -192,10 +192,15 @@ namespace Business
             {
                 try
                 {
-                    if ((_threads[syncPointId].ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
-                        _threads[syncPointId].Resume();
-                    _threads[syncPointId].Abort();
-                    _threads[syncPointId].Join();
+                    // A synchronization thread that stops itself after an error is neither aborted
+                    // nor joined: it ends when its handler returns, after the removal below.
+                    if (_threads[syncPointId] != Thread.CurrentThread)
+                    {
+                        if ((_threads[syncPointId].ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
+                            _threads[syncPointId].Resume();
+                        _threads[syncPointId].Abort();
+                        _threads[syncPointId].Join();
+                    }
                 }
                 catch (Exception ex)
                 {

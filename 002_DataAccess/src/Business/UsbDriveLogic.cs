@@ -53,9 +53,11 @@ namespace Business
 
         private static void _usbDriveManager_StateChanged(UsbStateChangedEventArgs e)
         {
-            // Nothing is raised when no one has subscribed.
-            if (_stateChanged != null)
-                _stateChanged(e);
+            // Nothing is raised when no one has subscribed. The list is read once, so a handler
+            // removed by another thread after the check is still called rather than null.
+            UsbStateChangedEventHandler stateChanged = _stateChanged;
+            if (stateChanged != null)
+                stateChanged(e);
         }
 
 

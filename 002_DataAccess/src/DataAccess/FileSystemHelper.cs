@@ -102,8 +102,8 @@ namespace DataAccess
         public static void CopyFile(string targetFilePath, string sourceFilePath, List<Data.Event> events)
         {
             // If either drive is not ready (for example removed), the method returns without a log
-            // entry or event.
-            if (new DriveInfo(Path.GetPathRoot(sourceFilePath)).IsReady == false || new DriveInfo(Path.GetPathRoot(targetFilePath)).IsReady == false)
+            // entry or event. The root of the full path is asked, as a network share has no drive.
+            if (Directory.Exists(Path.GetPathRoot(Path.GetFullPath(sourceFilePath))) == false || Directory.Exists(Path.GetPathRoot(Path.GetFullPath(targetFilePath))) == false)
                 return;
 
             try
@@ -148,7 +148,7 @@ namespace DataAccess
         public static void DeleteFile(string filePath, List<Data.Event> events)
         {
             // If the drive is not ready, the method returns without a log entry or event.
-            if (new DriveInfo(Path.GetPathRoot(filePath)).IsReady == false)
+            if (Directory.Exists(Path.GetPathRoot(Path.GetFullPath(filePath))) == false)
                 return;
 
             try
@@ -180,7 +180,7 @@ namespace DataAccess
 
         public static void DeleteDirectory(string directoryPath, List<Data.Event> events)
         {
-            if (new DriveInfo(Path.GetPathRoot(directoryPath)).IsReady == false)
+            if (Directory.Exists(Path.GetPathRoot(Path.GetFullPath(directoryPath))) == false)
                 return;
 
             try

@@ -38,10 +38,11 @@ namespace DataAccess
 		{
 			if (typeCache[objectClassName] == null)
 			{
-				// Type.GetType returns null for an unresolved name, and the next line then throws
-				// NullReferenceException; nothing is cached for it.
+				// The properties are cached before the type, so another thread that finds the type
+				// entry also finds its properties. Type.GetType returns null for an unresolved name,
+				// and GetProperties then throws NullReferenceException; nothing is cached for it.
+				propertyInfoCache[objectClassName] = System.Type.GetType(objectClassName).GetProperties();
 				typeCache[objectClassName] = (Type) System.Type.GetType(objectClassName);
-				propertyInfoCache[objectClassName] = ((Type)typeCache[objectClassName]).GetProperties();
 			}
 		}
 

@@ -90,10 +90,9 @@ namespace Usb
 
                 if (StateChanged != null)
                 {
-                    // A removal is only noticed when the drive count drops. Because of the break,
-                    // at most one Removed event is raised per poll. If one drive is removed and
-                    // another added within the same second, the counts match and no event is
-                    // raised.
+                    // A removal is only noticed when the drive count drops; every drive gone since
+                    // the last poll gets its Removed event. If one drive is removed and another
+                    // added within the same second, the counts match and no event is raised.
                     if (_prevUsbDrives.Count > newUsbDrives.Count)
                     {
                         foreach (UsbDrive oldUsbDrive in _prevUsbDrives)
@@ -111,13 +110,12 @@ namespace Usb
                             if (!exists)
                             {
                                 StateChanged(new UsbStateChangedEventArgs(UsbStateChange.Removed, oldUsbDrive));
-                                break;
                             }
                         }
                     }
 
-                    // This works like the removal check: only a higher count is examined, and at
-                    // most one Added event is raised per poll.
+                    // This works like the removal check: only a higher count is examined, and every
+                    // new drive gets its Added event.
                     if (_prevUsbDrives.Count < newUsbDrives.Count)
                     {
                         foreach (UsbDrive newUsbDrive in newUsbDrives)
@@ -135,7 +133,6 @@ namespace Usb
                             if (!exists)
                             {
                                 StateChanged(new UsbStateChangedEventArgs(UsbStateChange.Added, newUsbDrive));
-                                break;
                             }
                         }
                     }
