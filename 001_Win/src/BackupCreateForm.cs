@@ -147,10 +147,12 @@ namespace Win
             {
                 try
                 {
-                    if (!Valid())
+                    // Valid reads the controls and shows its message, so it runs on the UI thread.
+                    if (!(bool)this.Invoke(new Func<bool>(Valid)))
                     {
-                        // This early return still passes through the finally block and the Close
-                        // call below, so failed validation closes the whole form.
+                        // The return skips the Close call below, so the form stays open; its
+                        // buttons are enabled again for the user to correct the input and retry.
+                        EnableDisableButtons(false);
                         return;
                     }
 
@@ -158,7 +160,9 @@ namespace Win
                     backupLogic.FileZipSavedEvent += new BackupLogic.FileZipSavedEventHandler(backupLogic_FileZipSavedEvent);
                     backupLogic.FileZipAddedEvent += new BackupLogic.FileZipSavedEventHandler(backupLogic_FileZipAddedEvent);
                     List<Event> events;
-                    backupLogic.Create(_syncPoint, _usbDrive.DriveLetter, txtBackupTargetPath.Text, txtDescription.Text, _overwriteBackup, out events);
+                    string backupTargetPath = null, description = null;
+                    this.Invoke(new MethodInvoker(() => { backupTargetPath = txtBackupTargetPath.Text; description = txtDescription.Text; }));
+                    backupLogic.Create(_syncPoint, _usbDrive.DriveLetter, backupTargetPath, description, _overwriteBackup, out events);
                     if (events.Count > 0)
                     {
                         string msg = "Errors occured while backuping files.";

@@ -70,7 +70,8 @@ namespace Win
 
         private void gridBackupsPerSyncPoint_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (gridBackupsPerSyncPoint.SelectedRows.Count < 1)
+            // A click on a column header (row index -1) acts on no backup.
+            if (gridBackupsPerSyncPoint.SelectedRows.Count < 1 || e.RowIndex < 0)
             {
                 return;
             }

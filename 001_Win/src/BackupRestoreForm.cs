@@ -181,8 +181,9 @@ namespace Win
             finally
             {
                 // This also runs when the thread is aborted, so synchronization is resumed even if
-                // the user aborts the restore.
-                if (status != SynchronizationStatus.Killed)
+                // the user aborts the restore. A synchronization that the user had paused stays
+                // paused.
+                if (status != SynchronizationStatus.Killed && status != SynchronizationStatus.Paused)
                 {
                     SynchronizationLogic.Resume(_backup.SyncPointId);
                 }

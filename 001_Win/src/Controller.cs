@@ -98,8 +98,9 @@ namespace Win
         {
             if (!_forms.ContainsKey(typeof(T)) || _forms[typeof(T)].IsDisposed)
             {
+                // A disposed entry is replaced, not added a second time.
                 T frm = (T)Assembly.GetCallingAssembly().CreateInstance(typeof(T).FullName);
-                _forms.Add(typeof(T), frm);
+                _forms[typeof(T)] = frm;
             }
             return (T)_forms[typeof(T)];
         }

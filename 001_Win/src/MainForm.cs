@@ -297,8 +297,9 @@ namespace Win
         {
             Guid id;
             // The grid uses FullRowSelect, so clicking any cell selects its row. The Id is
-            // therefore read from the selected row, not from e.RowIndex.
-            if(gridSyncPointsPerUsbDisk.SelectedRows.Count > 0)
+            // therefore read from the selected row, not from e.RowIndex. A click on a column
+            // header (row index -1) acts on no row.
+            if(gridSyncPointsPerUsbDisk.SelectedRows.Count > 0 && e.RowIndex >= 0)
             {
                 id = ((((DataRowView)gridSyncPointsPerUsbDisk.SelectedRows[0].DataBoundItem).Row) as Core.Data.MainDS.SyncPointRow).Id;
             }

@@ -52,18 +52,22 @@ namespace Win
 
         private void btnApply_Click(object sender, EventArgs e)
         {
+            // The regex mask limits each box to one to four digits, so a parsed value falls
+            // between 0 and 9999 and cannot overflow. The mask lets a box be emptied: that is
+            // refused here, before any option is changed, and the dialog stays open.
+            int syncPointSleepTimeout, suggestToBackupEveryNDays;
+            if (!int.TryParse(txtSyncPointSleepTimeout.Text, out syncPointSleepTimeout) || !int.TryParse(txtSuggestToBackupEveryNDays.Text, out suggestToBackupEveryNDays))
+            {
+                MessageBox.Show("Both timeouts are required fields.", Data.Config.ApplicationName);
+                return;
+            }
             Data.Options.Instance.IsAlwaysInTray = this.ceIsAlwaysInTray.Checked;
             Data.Options.Instance.IsAutoRegister = this.ceShowRegisterForm.Checked;
             Data.Options.Instance.EnableSound = this.ceEnableSound.Checked;
             Data.Options.Instance.EnableTooltipNotifier = this.ceEnableTooltipNotifier.Checked;
             Data.Options.Instance.CheckForUpdates = this.ceCheckForUpdates.Checked;
-            // The regex mask limits each box to one to four digits, so a parsed value falls
-            // between 0 and 9999 and cannot overflow; an emptied box makes int.Parse throw before
-            // Save runs.
-            Data.Options.Instance.SyncPointSleepTimeout = int.Parse(txtSyncPointSleepTimeout.Text);
-            Data.Options.Instance.SuggestToBackupEveryNDays = int.Parse(txtSuggestToBackupEveryNDays.Text);
-            // Every field is assigned before Save, so a parse failure leaves the singleton partly
-            // changed in memory but not persisted.
+            Data.Options.Instance.SyncPointSleepTimeout = syncPointSleepTimeout;
+            Data.Options.Instance.SuggestToBackupEveryNDays = suggestToBackupEveryNDays;
             Data.Options.Instance.Save();
 
             // The owning controller is told separately because this form's own ShowInTaskbar was

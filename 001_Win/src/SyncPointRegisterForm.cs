@@ -105,10 +105,10 @@ namespace Win
 
                 Controller.GetMainForm().gridSyncPointFill();
                 // The dialog closes before the backup window opens; usbDrive and syncPoint stay
-                // usable as locals.
+                // usable as locals. A registration that reported errors gets no backup.
                 Close();
 
-                if (ceCreateBackup.Checked)
+                if (ceCreateBackup.Checked && events.Count == 0)
                 {
                     Controller.ShowForm(new BackupCreateForm(usbDrive, syncPoint, false));
                 }
