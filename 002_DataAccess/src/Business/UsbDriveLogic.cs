@@ -8,37 +8,7 @@ namespace Business
 {
     public class UsbDriveLogic
     {
-        private static UsbStateChangedEventHandler _stateChanged;
-        public static event UsbStateChangedEventHandler StateChanged
-        {
-            // If another thread changed the list between the read and the swap, CompareExchange
-            // returns that newer list and the loop retries, so no subscription is lost.
-            add
-            {
-                UsbStateChangedEventHandler handler = _stateChanged;
-                UsbStateChangedEventHandler handler2;
-                do
-                {
-                    handler2 = handler;
-                    UsbStateChangedEventHandler value2 = (UsbStateChangedEventHandler)Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<UsbStateChangedEventHandler>(ref _stateChanged, value2, handler2);
-                }
-                while (handler != handler2);
-            }
-            // Same retry loop, for removal.
-            remove
-            {
-                UsbStateChangedEventHandler handler = _stateChanged;
-                UsbStateChangedEventHandler handler2;
-                do
-                {
-                    handler2 = handler;
-                    UsbStateChangedEventHandler value2 = (UsbStateChangedEventHandler)Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<UsbStateChangedEventHandler>(ref _stateChanged, value2, handler2);
-                }
-                while (handler != handler2);
-            }
-        }
+        public static event UsbStateChangedEventHandler StateChanged;
 
         private static Usb.UsbDriveManager _usbDriveManager;
 
@@ -55,7 +25,7 @@ namespace Business
         {
             // Nothing is raised when no one has subscribed. The list is read once, so a handler
             // removed by another thread after the check is still called rather than null.
-            UsbStateChangedEventHandler stateChanged = _stateChanged;
+            UsbStateChangedEventHandler stateChanged = StateChanged;
             if (stateChanged != null)
                 stateChanged(e);
         }

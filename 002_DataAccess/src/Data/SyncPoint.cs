@@ -224,18 +224,18 @@ namespace Data
     private string FormatByteCount(ulong bytes)
     {
       string outnum = null;
-      if (bytes < 1024)
+      if (bytes < KB)
       {
         outnum = String.Format("{0} Bytes", bytes);
       }
-      else if (bytes < 1048576)
+      else if (bytes < MB)
       {
         // Integer division drops the remainder, so 1,536 bytes shows as 1 KB, formatted with "N"
         // decimals.
         bytes = bytes / KB;
         outnum = String.Format("{0} KB", bytes.ToString("N"));
       }
-      else if (bytes < 1073741824)
+      else if (bytes < GB)
       {
         // Double division keeps the fraction: 1,572,864 bytes gives "1.5 MB", rounded to one
         // decimal.

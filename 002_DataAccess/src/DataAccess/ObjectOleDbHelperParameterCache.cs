@@ -37,23 +37,23 @@ namespace DataAccess
 
             // Matches each @name token in the query text, for example "@id" and "@start_date"; the
             // match includes the leading @.
-            var __regex = new Regex(@"@\w+");
+            var parameterRegex = new Regex(@"@\w+");
 
             _parameters = new Dictionary<string, OleDbParameter[]>();
             // Files are searched in all subfolders, so two .prc files with the same name in
             // different folders make the Add below throw.
-            foreach (var one in Directory.GetFiles(Data.Config.StoredProceduresPath, "*.prc", SearchOption.AllDirectories))
+            foreach (var prcFile in Directory.GetFiles(Data.Config.StoredProceduresPath, "*.prc", SearchOption.AllDirectories))
             {
-                var strSqlText = File.ReadAllText(one);
-                var oMatches = __regex.Matches(strSqlText);
+                var strSqlText = File.ReadAllText(prcFile);
+                var oMatches = parameterRegex.Matches(strSqlText);
                 var lstParams = new List<OleDbParameter>();
                 foreach (Match match in oMatches)
                 {
                     var isPresent = false;
                     // A name repeated in the query yields one parameter, kept in order of first
                     // appearance; "@a ... @b ... @a" gives [@a, @b].
-                    foreach (var _oneParam in lstParams)
-                        if (_oneParam.ParameterName == match.Value)
+                    foreach (var parameter in lstParams)
+                        if (parameter.ParameterName == match.Value)
                         {
                             isPresent = true;
                             break;
@@ -65,7 +65,7 @@ namespace DataAccess
 
                 // The key is the file name without extension, so "Orders.prc" is found as
                 // "Orders"; lookups are case-sensitive.
-                _parameters.Add(Path.GetFileNameWithoutExtension(one), lstParams.ToArray());
+                _parameters.Add(Path.GetFileNameWithoutExtension(prcFile), lstParams.ToArray());
             }
 
 

@@ -42,7 +42,7 @@ namespace DataAccess
 				// entry also finds its properties. Type.GetType returns null for an unresolved name,
 				// and GetProperties then throws NullReferenceException; nothing is cached for it.
 				propertyInfoCache[objectClassName] = System.Type.GetType(objectClassName).GetProperties();
-				typeCache[objectClassName] = (Type) System.Type.GetType(objectClassName);
+				typeCache[objectClassName] = System.Type.GetType(objectClassName);
 			}
 		}
 
