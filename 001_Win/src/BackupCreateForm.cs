@@ -63,7 +63,7 @@ namespace Win
                         // total/processed - 1 is the share of work left relative to time spent.
                         // With 25 of 100 files done in 30 seconds, (100/25 - 1) * 30 s gives 90
                         // seconds left.
-                        TimeSpan timeRemaning = new TimeSpan((long)(((float)e.TotalFiles / (float)e.ProcessedFiles - 1) * timeSpent.Ticks));
+                        TimeSpan timeRemaning = new TimeSpan((long)(((float)e.TotalFiles / e.ProcessedFiles - 1) * timeSpent.Ticks));
 
                         lblProgressInfo.Text = string.Format(
                             "{0} files of {1}, remaning time is {2}, {3}",
@@ -103,7 +103,7 @@ namespace Win
                     TimeSpan timeSpent = DateTime.Now.Subtract(e.StartedTime);
                     if (e.ProcessedFiles != 0)
                     {
-                        TimeSpan timeRemaning = new TimeSpan((long)(((float)e.TotalFiles / (float)e.ProcessedFiles - 1) * timeSpent.Ticks));
+                        TimeSpan timeRemaning = new TimeSpan((long)(((float)e.TotalFiles / e.ProcessedFiles - 1) * timeSpent.Ticks));
                         lblProgressInfo.Text = string.Format(
                             "{0} files of {1}, remaning time is {2}, {3}",
                             e.ProcessedFiles,
@@ -223,7 +223,7 @@ namespace Win
             txtBackupSourcePath.Text = System.IO.Path.Combine(_usbDrive.DriveLetter, _syncPoint.SourcePath);
             txtSuggestToBackupEveryNDays.Text = _syncPoint.SuggestToBackupEveryNDays.ToString();
 
-            #region Bac Gui path
+            #region Backup target path
 
             DriveInfo[] driveInfos = DriveInfo.GetDrives();
             // suggest first fixed drive
@@ -311,18 +311,16 @@ namespace Win
             }
         }
 
-        private void EnableDisableButtons(bool _isBackupingInProgress)
+        private void EnableDisableButtons(bool isBackupingInProgress)
         {
             if (this.InvokeRequired)
             {
-                // The parameter hides the field of the same name, so the value passed in is the
-                // one applied.
-                this.Invoke(new MethodInvoker(() => { EnableDisableButtons(_isBackupingInProgress); }));
+                this.Invoke(new MethodInvoker(() => { EnableDisableButtons(isBackupingInProgress); }));
             }
             else
             {
-                btnBackup.Enabled = !_isBackupingInProgress;
-                lblProgressInfo.Visible = _isBackupingInProgress;
+                btnBackup.Enabled = !isBackupingInProgress;
+                lblProgressInfo.Visible = isBackupingInProgress;
             }
         }
 

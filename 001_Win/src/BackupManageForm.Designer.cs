@@ -24,7 +24,7 @@ namespace Win
             this.colSourcePath = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.TargetPath = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Description = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.CompletedTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CreatedDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDelete = new System.Windows.Forms.DataGridViewButtonColumn();
             this.colRestore = new System.Windows.Forms.DataGridViewButtonColumn();
             this.lblBackupsCaption = new DevExpress.XtraEditors.LabelControl();
@@ -72,7 +72,7 @@ namespace Win
             this.colSourcePath,
             this.TargetPath,
             this.Description,
-            this.CompletedTime,
+            this.CreatedDate,
             this.colDelete,
             this.colRestore});
             this.gridBackupsPerSyncPoint.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
@@ -111,14 +111,14 @@ namespace Win
             this.Description.ReadOnly = true;
             this.Description.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // CompletedTime
+            // CreatedDate
             // 
-            this.CompletedTime.DataPropertyName = "CreatedDate";
-            this.CompletedTime.FillWeight = 135.6091F;
-            this.CompletedTime.HeaderText = "Created On";
-            this.CompletedTime.Name = "CompletedTime";
-            this.CompletedTime.ReadOnly = true;
-            this.CompletedTime.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.CreatedDate.DataPropertyName = "CreatedDate";
+            this.CreatedDate.FillWeight = 135.6091F;
+            this.CreatedDate.HeaderText = "Created On";
+            this.CreatedDate.Name = "CreatedDate";
+            this.CreatedDate.ReadOnly = true;
+            this.CreatedDate.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colDelete
             // 
@@ -195,7 +195,7 @@ namespace Win
         private System.Windows.Forms.DataGridViewTextBoxColumn colSourcePath;
         private System.Windows.Forms.DataGridViewTextBoxColumn TargetPath;
         private System.Windows.Forms.DataGridViewTextBoxColumn Description;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CompletedTime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CreatedDate;
         private System.Windows.Forms.DataGridViewButtonColumn colDelete;
         private System.Windows.Forms.DataGridViewButtonColumn colRestore;
         private DevExpress.XtraEditors.CheckEdit ceShowAllBackups;

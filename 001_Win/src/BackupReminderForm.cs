@@ -91,8 +91,8 @@ namespace Win
         {
           // The next reminder date is stored as text in Config.DateTimeFormat, e.g. 7 days from
           // now.
-          var message = DateTime.Now.AddDays(suggestToBackupEveryNDays).ToString(Config.DateTimeFormat);
-          SyncPointLogic.UpdateNextDateTimeRemindToBackupById(_syncPoint.Id, message);
+          var nextDate = DateTime.Now.AddDays(suggestToBackupEveryNDays).ToString(Config.DateTimeFormat);
+          SyncPointLogic.UpdateNextDateTimeRemindToBackupById(_syncPoint.Id, nextDate);
         }
       }
 

@@ -104,7 +104,7 @@ namespace Win
                     // Remaining time scales the elapsed time by the share of files still to go: 40
                     // of 200 files after 10 s gives (200/40 - 1) * 10 s = 40 s. The guard above
                     // avoids dividing by zero before the first file is counted.
-                    TimeSpan remaningTime = new TimeSpan((long)(((float)e.TotalFiles / (float)e.ProcessedFiles - (float)1) * passedTime.Ticks));
+                    TimeSpan remaningTime = new TimeSpan((long)(((float)e.TotalFiles / e.ProcessedFiles - 1) * passedTime.Ticks));
                     lblProgressInfo.Text = String.Format("{0} files of {1}, remaning time is {2}, {3}", e.ProcessedFiles, e.TotalFiles, TimeSpanHelper.ToString(remaningTime), e.FileName);
                 }
                 // Integer division truncates the percentage, so 1 of 3 files shows 33%.
@@ -264,20 +264,16 @@ namespace Win
             }
         }
 
-        /// <summary>
-        /// The parameter hides the field of the same name, so the invoked call passes the argument,
-        /// not the field.
-        /// </summary>
-        private void EnableDisableButtons(bool _isRestoringInProgress)
+        private void EnableDisableButtons(bool isRestoringInProgress)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke((MethodInvoker)(() => EnableDisableButtons( _isRestoringInProgress)));
+                this.Invoke((MethodInvoker)(() => EnableDisableButtons(isRestoringInProgress)));
                 return;
             }
 
-            btnRestore.Enabled = !_isRestoringInProgress;
-            lblProgressInfo.Visible = _isRestoringInProgress;
+            btnRestore.Enabled = !isRestoringInProgress;
+            lblProgressInfo.Visible = isRestoringInProgress;
         }
 
 

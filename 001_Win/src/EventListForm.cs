@@ -15,9 +15,9 @@ namespace Win
 
 		private DataGridView gridEvent;
 
-		private DataGridViewTextBoxColumn colSourcePath;
+		private DataGridViewTextBoxColumn colType;
 
-		private DataGridViewTextBoxColumn TargetPath;
+		private DataGridViewTextBoxColumn colMessage;
 
 		private LabelControl lblMainMessage;
 
@@ -39,8 +39,8 @@ namespace Win
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(Win.EventListForm));
 			this.btnClose = new DevExpress.XtraEditors.SimpleButton();
 			this.gridEvent = new DataGridView();
-			this.colSourcePath = new DataGridViewTextBoxColumn();
-			this.TargetPath = new DataGridViewTextBoxColumn();
+			this.colType = new DataGridViewTextBoxColumn();
+			this.colMessage = new DataGridViewTextBoxColumn();
 			this.lblMainMessage = new DevExpress.XtraEditors.LabelControl();
 			((ISupportInitialize)this.gridEvent).BeginInit();
 			base.SuspendLayout();
@@ -61,8 +61,8 @@ namespace Win
 			this.gridEvent.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			this.gridEvent.Columns.AddRange(new DataGridViewColumn[]
 			{
-				this.colSourcePath,
-				this.TargetPath
+				this.colType,
+				this.colMessage
 			});
 			this.gridEvent.EditMode = DataGridViewEditMode.EditOnEnter;
 			this.gridEvent.Location = new Point(12, 53);
@@ -71,18 +71,18 @@ namespace Win
 			this.gridEvent.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			this.gridEvent.Size = new Size(589, 169);
 			this.gridEvent.TabIndex = 13;
-			this.colSourcePath.DataPropertyName = "TypeStr";
-			this.colSourcePath.FillWeight = 40f;
-			this.colSourcePath.HeaderText = "Type";
-			this.colSourcePath.Name = "colSourcePath";
-			this.colSourcePath.ReadOnly = true;
-			this.colSourcePath.SortMode = DataGridViewColumnSortMode.NotSortable;
-			this.TargetPath.DataPropertyName = "Message";
-			this.TargetPath.FillWeight = 150.6768f;
-			this.TargetPath.HeaderText = "Message";
-			this.TargetPath.Name = "TargetPath";
-			this.TargetPath.ReadOnly = true;
-			this.TargetPath.SortMode = DataGridViewColumnSortMode.NotSortable;
+			this.colType.DataPropertyName = "TypeStr";
+			this.colType.FillWeight = 40f;
+			this.colType.HeaderText = "Type";
+			this.colType.Name = "colType";
+			this.colType.ReadOnly = true;
+			this.colType.SortMode = DataGridViewColumnSortMode.NotSortable;
+			this.colMessage.DataPropertyName = "Message";
+			this.colMessage.FillWeight = 150.6768f;
+			this.colMessage.HeaderText = "Message";
+			this.colMessage.Name = "colMessage";
+			this.colMessage.ReadOnly = true;
+			this.colMessage.SortMode = DataGridViewColumnSortMode.NotSortable;
 			this.lblMainMessage.Location = new Point(12, 12);
 			this.lblMainMessage.Name = "lblMainMessage";
 			this.lblMainMessage.Size = new Size(67, 13);

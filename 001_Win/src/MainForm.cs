@@ -238,7 +238,7 @@ namespace Win
                 // only when auto-register is enabled in Options.
                 if(Options.Instance.IsAutoRegister && syncPoints.Count < 1)
                 {
-                    String msg = String.Format("New USB detected");
+                    String msg = "New USB detected";
                     NotifierLogic.Notify(ToolTipIcon.Info, "Info", msg);
 
                     Controller.ShowForm(new SyncPointRegisterForm(e.Disk));

@@ -85,8 +85,7 @@ namespace Win
         {
             // Reset only refills the controls from fresh defaults; nothing is stored until Apply,
             // so Cancel still discards it.
-            Data.Options o = Data.Options.DefaultInit();
-            InitGuiValues(o);
+            InitGuiValues(Data.Options.DefaultInit());
         }
 
         /// <summary>
