@@ -119,9 +119,9 @@ namespace Business
 
             try
             {
-                string fileName1 = syncPoint.Id.ToString() + ".syncid";
-                fileName1 = Path.Combine(syncPoint.TargetPath, fileName1);
-                FileSystemHelper.DeleteFile(fileName1, null);
+                string fileName = syncPoint.Id.ToString() + ".syncid";
+                fileName = Path.Combine(syncPoint.TargetPath, fileName);
+                FileSystemHelper.DeleteFile(fileName, null);
             }
             catch (Exception ex)
             {
