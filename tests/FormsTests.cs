@@ -164,5 +164,40 @@ namespace Tests
 
             Assert.Null(error);
         }
+
+        [Fact]
+        public void AlwaysInTrayLoadsTheMainWindowOnceWhateverOptionsDoes()
+        {
+            List<string> messages = null;
+            Exception error = RunOnUiThread(() =>
+            {
+                messages = CloseMessageBoxes();
+                bool isAlwaysInTray = Options.Instance.IsAlwaysInTray;
+                FirstRunActionEnum firstRunAction = Context.FirstRunAction;
+                Options.Instance.IsAlwaysInTray = true;
+                Context.FirstRunAction = FirstRunActionEnum.EnterLicense;
+                try
+                {
+                    // With the option on, Load asks for the licence once: not again when Options
+                    // closes, nor when Apply changes the taskbar setting.
+                    MainForm mainForm = Controller.GetMainForm();
+                    OptionsForm options = new OptionsForm();
+                    Controller.ShowForm(options, mainForm);
+                    ((Button)options.Controls.Find("btnCancel", true)[0]).PerformClick();
+                    Application.DoEvents();
+                    Controller.SetShowInTaskbar(true);
+                    Application.DoEvents();
+                    mainForm.Dispose();
+                }
+                finally
+                {
+                    Options.Instance.IsAlwaysInTray = isAlwaysInTray;
+                    Context.FirstRunAction = firstRunAction;
+                }
+            }, () => "messages: " + (messages == null ? "" : string.Join(", ", messages)));
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "Enter License Key" }, messages);
+        }
     }
 }

@@ -46,6 +46,10 @@ namespace Win
 
         public MainForm()
         {
+            // When the option is set, the window never shows in the taskbar and is reached only
+            // through the tray icon. It is set before the handle exists: on Mono,
+            // InitializeComponent already shows the window, and a later change makes a new handle.
+            ShowInTaskbar = !Options.Instance.IsAlwaysInTray;
             InitializeComponent();
             // Without this, binding the SyncPoint table would add a column for every data column,
             // such as Id and UsbDriveLetter. That would shift the button columns away from the
@@ -59,9 +63,9 @@ namespace Win
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            // When the option is set, the window never shows in the taskbar and is reached only
-            // through the tray icon.
-            ShowInTaskbar = !Options.Instance.IsAlwaysInTray;
+            // Mono raises Load again each time it makes a new handle, as a ShowInTaskbar change
+            // from Options does; the start-up work below runs once.
+            Load -= MainForm_Load;
             niMain.Text = Config.ApplicationName;
 
             // Must run before SetSkinAction, ilbUsbDisksFill and the line below, because they

@@ -40,13 +40,13 @@ namespace Win
         public OptionsForm()
         {
             InitializeComponent();
+            // While tray-only mode is on, this dialog stays out of the taskbar too. It is set
+            // before the handle exists, because a change after that makes a new handle on Mono.
+            ShowInTaskbar = !Data.Options.Instance.IsAlwaysInTray;
         }
 
         private void OptionsForm_Load(object sender, EventArgs e)
         {
-            // While tray-only mode is on, this dialog stays out of the taskbar too.
-            ShowInTaskbar = !Data.Options.Instance.IsAlwaysInTray;
-
             InitGuiValues(Data.Options.Instance);
         }
 
@@ -71,7 +71,7 @@ namespace Win
             Data.Options.Instance.Save();
 
             // The owning controller is told separately because this form's own ShowInTaskbar was
-            // set only once, on load.
+            // set only once, when the form was made.
             Controller.SetShowInTaskbar(!Data.Options.Instance.IsAlwaysInTray);
             this.Close();
         }
